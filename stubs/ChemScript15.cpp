@@ -279,7 +279,7 @@ struct CommonResult : Kind<CommonResult> {
 // The match of an FMCS query in a molecule: molecule atom index by query atom index.
 std::vector<int> matchOf(const RDKit::ROMol &mol, const RDKit::ROMol &query) {
   RDKit::MatchVectType match;
-  RDKit::SubstructMatch(mol, query, match);
+  if (!RDKit::SubstructMatch(mol, query, match)) throw Error{BadArgument, "no match of the common substructure"};
   std::vector<int> atomOf(query.getNumAtoms());
   for (const auto &p : match) atomOf[p.first] = p.second;
   return atomOf;
