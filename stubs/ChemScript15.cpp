@@ -180,6 +180,7 @@ struct Atom : Kind<Atom> {
     placed = o.placed, x = o.x, y = o.y, z = o.z;
   }
   std::string name() const { return symbolOf(atomicNo) + std::to_string(id); }
+  void place(double px, double py, double pz) { placed = true, x = px, y = py, z = pz; }
 };
 
 // --- Structures ---
@@ -599,8 +600,7 @@ EXPORT void *Atom_GetCartesian(void *p) {
 
 EXPORT void Atom_SetCartesian__SWIG_0(void *p, double x, double y, double z) {
   guard([&] {
-    Atom *a = self<Atom>(p);
-    a->placed = true, a->x = x, a->y = y, a->z = z;
+    self<Atom>(p)->place(x, y, z);
   });
 }
 
@@ -608,7 +608,7 @@ EXPORT void Atom_SetCartesian__SWIG_1(void *p, void *point) {
   guard([&] {
     Atom *a = self<Atom>(p);
     Point *pt = cast<Point>(point);
-    a->placed = true, a->x = pt->x, a->y = pt->y, a->z = pt->z;
+    a->place(pt->x, pt->y, pt->z);
   });
 }
 
