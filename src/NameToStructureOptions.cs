@@ -11,8 +11,7 @@ public class NameToStructureOptions : CppWrapper, IDisposable {
   protected bool swigCMemOwn;
 
   protected internal NameToStructureOptions(IntPtr cPtr, bool cMemoryOwn) : base(cPtr) {
-    // The cMemoryOwn argument is not used here; the flag always starts false.
-    swigCMemOwn = false;
+    swigCMemOwn = cMemoryOwn;
   }
 
   ~NameToStructureOptions() {
