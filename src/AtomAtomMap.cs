@@ -28,7 +28,7 @@ public class AtomAtomMap : CppWrapper, IDisposable, System.Collections.Generic.I
 	  Dispose();
   }
 
-  #region IDispose Support
+  #region IDisposable Support
   public virtual void Dispose() {
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {
@@ -41,7 +41,7 @@ public class AtomAtomMap : CppWrapper, IDisposable, System.Collections.Generic.I
       GC.SuppressFinalize(this);
     }
   }
-  #endregion IDispose Support
+  #endregion IDisposable Support
   #endregion Constructors and Destructors
   
   #region Public Properties
